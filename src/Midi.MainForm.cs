@@ -164,19 +164,19 @@ public class MainForm : Form
 	/// </summary>
 	private bool PrintHeader()
 	{
-		string formatLine = string.Format(StringTable.GetString207(), midiReader.Header().a());
+		string formatLine = string.Format(StringTable.GetString207(), midiReader.Header.Format);
 		logTextBox.AppendText(formatLine + Environment.NewLine);
-		string trackLine = string.Format(StringTable.GetString208(), midiReader.Header().B());
+		string trackLine = string.Format(StringTable.GetString208(), midiReader.Header.TrackCount);
 		logTextBox.AppendText(trackLine + Environment.NewLine);
-		string divisionLine = string.Format(StringTable.GetString209(), midiReader.Header().b());
+		string divisionLine = string.Format(StringTable.GetString209(), midiReader.Header.Division);
 		logTextBox.AppendText(divisionLine + Environment.NewLine);
 		int trackIndex = 0;
 		int totalEvents = 0;
 		logTextBox.AppendText(StringTable.GetString210() + Environment.NewLine);
-		foreach (MidiFileReader.MidiTrack track in midiReader.Tracks())
+		foreach (MidiFileReader.MidiTrack track in midiReader.Tracks)
 		{
 			totalEvents += track.EventCount();
-			string line = string.Format(StringTable.GetString211(), trackIndex, track.Length(), track.EventCount());
+			string line = string.Format(StringTable.GetString211(), trackIndex, track.Length, track.EventCount());
 			logTextBox.AppendText(line + Environment.NewLine);
 			trackIndex++;
 		}
@@ -218,14 +218,14 @@ public class MainForm : Form
 		UpdateExportFormat();
 		logTextBox.AppendText(Environment.NewLine + StringTable.GetString212() + Environment.NewLine);
 		converter.ResetNotes();
-		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes(), mapRangeCheckBox.Checked, GetSelectedMode());
+		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes, mapRangeCheckBox.Checked, GetSelectedMode());
 		string directory = SelectOutputDirectory();
 		if (directory != null)
 		{
 			int secondValue = GetSecondValue();
 			// int.Parse throws on empty or non-numeric text in the first box, unlike
 			// GetSecondValue.
-			new MidiTextExporter(fileLabel.Text, directory, mapper.Groups(), MidiTextExporter.ExportMode.Plain, exportFormat, int.Parse(firstValueTextBox.Text), logTextBox, GetSelectedMode(), secondValue);
+			new MidiTextExporter(fileLabel.Text, directory, mapper.Groups, MidiTextExporter.ExportMode.Plain, exportFormat, int.Parse(firstValueTextBox.Text), logTextBox, GetSelectedMode(), secondValue);
 			logTextBox.AppendText(StringTable.GetString213() + Environment.NewLine);
 			return;
 		}
@@ -260,14 +260,14 @@ public class MainForm : Form
 		UpdateExportFormat();
 		logTextBox.AppendText(Environment.NewLine + StringTable.GetString215() + Environment.NewLine);
 		converter.ResetNotes();
-		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes(), mapRangeCheckBox.Checked, GetSelectedMode());
+		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes, mapRangeCheckBox.Checked, GetSelectedMode());
 		// The last flag is true only for the Default format.
-		GroupSimplifier simplifier = new GroupSimplifier(mapper.Groups(), firstOptionCheckBox.Checked, secondOptionCheckBox.Checked, exportFormat == ExportFormat.Default);
+		GroupSimplifier simplifier = new GroupSimplifier(mapper.Groups, firstOptionCheckBox.Checked, secondOptionCheckBox.Checked, exportFormat == ExportFormat.Default);
 		string directory = SelectOutputDirectory();
 		if (directory != null)
 		{
 			int secondValue = GetSecondValue();
-			new MidiTextExporter(fileLabel.Text, directory, simplifier.Result(), MidiTextExporter.ExportMode.Labeled, exportFormat, int.Parse(firstValueTextBox.Text), logTextBox, GetSelectedMode(), secondValue);
+			new MidiTextExporter(fileLabel.Text, directory, simplifier.Result, MidiTextExporter.ExportMode.Labeled, exportFormat, int.Parse(firstValueTextBox.Text), logTextBox, GetSelectedMode(), secondValue);
 			logTextBox.AppendText(StringTable.GetString213() + Environment.NewLine);
 			return;
 		}
@@ -279,13 +279,13 @@ public class MainForm : Form
 		UpdateExportFormat();
 		logTextBox.AppendText(Environment.NewLine + StringTable.GetString216() + Environment.NewLine);
 		converter.ResetNotes();
-		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes(), mapRangeCheckBox.Checked, GetSelectedMode());
-		WindowGrouper grouper = new WindowGrouper(mapper.Groups(), firstOptionCheckBox.Checked, secondOptionCheckBox.Checked, exportFormat == ExportFormat.Default);
+		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes, mapRangeCheckBox.Checked, GetSelectedMode());
+		WindowGrouper grouper = new WindowGrouper(mapper.Groups, firstOptionCheckBox.Checked, secondOptionCheckBox.Checked, exportFormat == ExportFormat.Default);
 		string directory = SelectOutputDirectory();
 		if (directory != null)
 		{
 			int secondValue = GetSecondValue();
-			new MidiTextExporter(fileLabel.Text, directory, grouper.Result(), MidiTextExporter.ExportMode.Compact, exportFormat, int.Parse(firstValueTextBox.Text), logTextBox, GetSelectedMode(), secondValue);
+			new MidiTextExporter(fileLabel.Text, directory, grouper.Result, MidiTextExporter.ExportMode.Compact, exportFormat, int.Parse(firstValueTextBox.Text), logTextBox, GetSelectedMode(), secondValue);
 			logTextBox.AppendText(StringTable.GetString213() + Environment.NewLine);
 			return;
 		}

@@ -237,7 +237,7 @@ namespace Midi
             lT = new List<TempoChange>();
             foreach (MidiFileReader.MidiTrack trackData in _smfdata.Tracks)
             {
-                foreach (MidiFileReader.MidiTrack.MidiEvent ev in trackData.Events)
+                foreach (MidiFileReader.MidiTrack.MidiEvent ev in trackData.Events())
                 {
                     //MetaMsg
                     //ｔｙｐｅ = 0x51
@@ -331,9 +331,9 @@ namespace Midi
                 if (ii > lT[j].StartTick)
                 {
                     ulong tmp = ii - lT[j].StartTick;
-                    // Example: with 480 ticks per beat (if b() is the division) and 0.5 s per
+                    // Example: with 480 ticks per beat (the division) and 0.5 s per
                     // beat, 960 ticks add 1.0 s.
-                    _T = _T + ((float)tmp / (float)(_smfdata.Header.b()) * lT[j].SecondsPerBeat);
+                    _T = _T + ((float)tmp / (float)(_smfdata.Header.Division) * lT[j].SecondsPerBeat);
 
                     ii = lT[j].StartTick;
                 }
@@ -351,7 +351,7 @@ namespace Midi
             foreach (MidiFileReader.MidiTrack trackData in _smfdata.Tracks)
             {
                 //trackイベント
-                foreach (MidiFileReader.MidiTrack.MidiEvent track in trackData.Events)
+                foreach (MidiFileReader.MidiTrack.MidiEvent track in trackData.Events())
                 {
                     //ステータスバイト
                     if (0xF0 > track.Status)

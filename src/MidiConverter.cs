@@ -35,7 +35,7 @@ namespace Midi
             }
 
             /// <summary>
-            /// Tick at which this tempo takes effect, as read from the event.
+            /// Absolute tick of the event at which this tempo takes effect.
             /// </summary>
             private ulong TU;
 
@@ -209,9 +209,9 @@ namespace Midi
         /// </summary>
         private int[,] iSPLITCNT;
         /// <summary>
-        /// Running absolute tick per track and channel, built by summing delta times.
+        /// Running absolute tick per track, built by summing the delta times of all its events.
         /// </summary>
-        private ulong[,] TUTOTAL;
+        private ulong[] TUTOTAL;
         private RichTextBox _TextBox;
         //smfデータ
         private MidiFileReader _smfdata;
@@ -237,8 +237,10 @@ namespace Midi
             lT = new List<TempoChange>();
             foreach (MidiFileReader.MidiTrack trackData in _smfdata.Tracks)
             {
+                ulong tick = 0;
                 foreach (MidiFileReader.MidiTrack.MidiEvent ev in trackData.Events())
                 {
+                    tick += ev.DeltaTime;
                     //MetaMsg
                     //ｔｙｐｅ = 0x51
                     //データ長 = 3
@@ -266,9 +268,7 @@ namespace Midi
                         TempoChange item = new TempoChange();
                         // Microseconds to seconds. 500000 gives 0.5 s per quarter note.
                         item.SecondsPerBeat = (float)lnTUSPLITDATA * 0.000001f;
-                        // The event's own delta time is stored, not the absolute tick of the
-                        // event.
-                        item.StartTick = ev.DeltaTime;
+                        item.StartTick = tick;
                         lT.Add(item);
                     }
                 }
@@ -345,7 +345,7 @@ namespace Midi
         private void ReadNotes()
         {
             this.Notes = new List<NoteEvent>();
-            TUTOTAL = new ulong[TrackCount, ChannelCount];
+            TUTOTAL = new ulong[TrackCount];
             iSPLITCNT = new int[TrackCount, ChannelCount];
             int trackCNT = 0;
             foreach (MidiFileReader.MidiTrack trackData in _smfdata.Tracks)
@@ -353,6 +353,7 @@ namespace Midi
                 //trackイベント
                 foreach (MidiFileReader.MidiTrack.MidiEvent track in trackData.Events())
                 {
+                    TUTOTAL[trackCNT] += track.DeltaTime;
                     //ステータスバイト
                     if (0xF0 > track.Status)
                     {
@@ -364,9 +365,6 @@ namespace Midi
                         //チャンネル
                         int iSONANT = track.Status & 0x0F;
 
-                        // Delta time is added for every channel event of this track and channel,
-                        // not only for note events.
-                        TUTOTAL[trackCNT, iSONANT] += track.DeltaTime;
                         bool bCheck = false;
                         switch (ChannelEvent)
                         {
@@ -394,7 +392,7 @@ namespace Midi
                                 item.Note = track.Data1;
                                 item.Track = trackCNT;
                                 item.Velocity = track.Data2;
-                                item.StartTick = TUTOTAL[trackCNT, iSONANT];
+                                item.StartTick = TUTOTAL[trackCNT];
                                 Notes.Add(item);
 
                                 //トラック X チャンネル
@@ -423,7 +421,7 @@ namespace Midi
                                         && (track.Data1 == NoteData.Note)
                                         && (trackCNT == NoteData.Track))
                                     {
-                                        NoteData.EndTick = TUTOTAL[trackCNT, iSONANT];
+                                        NoteData.EndTick = TUTOTAL[trackCNT];
                                         Notes[k] = NoteData;
                                         bCHECK = true;
                                         break;

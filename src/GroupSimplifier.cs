@@ -95,8 +95,8 @@ namespace Midi
         /// <summary>
         /// Scores: +3 if the note is in piano range (when bCH10 is set), +2 for the longest note
         /// (when bTIME_SCHEDULE is set), and +1 for the highest pitch. Example: the highest note
-        /// that is also in range scores 4. The scores build up on the note objects themselves until
-        /// ResetNotes is called.
+        /// that is also in range scores 4. The scores build up on the note objects themselves, the
+        /// mapper's copies made for this export.
         /// </summary>
         private MidiConverter.NoteEvent SelectNote(List<MidiConverter.NoteEvent> ch)
         {

@@ -285,8 +285,8 @@ namespace Midi
         }
 
         /// <summary>
-        /// Clears ListIndex and Priority on every note. These same objects are shared with the
-        /// mapper and simplifier outputs.
+        /// Clears ListIndex and Priority on every note. The mapper works on copies of these
+        /// objects.
         /// </summary>
         public void ResetNotes()
         {

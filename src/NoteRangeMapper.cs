@@ -135,9 +135,9 @@ namespace Midi
             {
                 if ((raw.Channel == indx) && (raw.Track == bynki))
                 {
-                    // This is the same object as in the input list, not a copy. Changing Note
-                    // below also changes the converter's own note list.
-                    MidiConverter.NoteEvent work = raw;
+                    // A copy, so changing Note below, and the later passes' changes, leave the
+                    // converter's own note list as it is.
+                    MidiConverter.NoteEvent work = (MidiConverter.NoteEvent)raw.Clone();
                     //音程を補正
                     int iwork = raw.Note + NoteOctSet;
 

@@ -78,7 +78,14 @@ internal static class Smf
 
 	public static MidiFileReader Read(byte[] file, RichTextBox log) => new MidiFileReader(log, Write(file));
 
-	public static MidiConverter Convert(byte[] file, RichTextBox log) => new MidiConverter(log, Read(file, log));
+	public static MidiConverter Convert(string path, RichTextBox log) => new MidiConverter(log, new MidiFileReader(log, path));
+
+	/// <summary>The mapper's groups, made as the main window makes them before each export.</summary>
+	public static List<NoteRangeMapper.NoteGroup> Map(MidiConverter converter, bool octaveOffset = true, MainForm.OutputMode mode = MainForm.OutputMode.Primary)
+	{
+		converter.ResetNotes();
+		return new NoteRangeMapper(new RichTextBox(), converter.Notes, octaveOffset, mode).Groups;
+	}
 
 	/// <summary>
 	/// Runs the exporter beside the source file and closes the message box it ends in, as a person

@@ -134,7 +134,8 @@ namespace Midi
                 return null;
             }
 
-            dNextTime = dPoint;
+            // The next search starts after the window taken here.
+            dNextTime = dPoint + DEVIATION_TIME;
             List<MidiConverter.NoteEvent> nf = new List<MidiConverter.NoteEvent>();
 
             //同じタイミングを取得
@@ -143,20 +144,13 @@ namespace Midi
                 for (int j = group.Events.Count, i = 0; i < j; i++)
                 {
                     fdiffDB = group.Events[i].StartSeconds - dPoint;
-                    // Collects the starts in [dPoint, dPoint + 10 ms]. The next search begins from
-                    // dPoint itself.
+                    // Collects the starts in [dPoint, dPoint + 10 ms].
                     if ((0 <= fdiffDB) && (fdiffDB <= DEVIATION_TIME))
                     {
                         nf.Add(group.Events[i]);
                     }
                 }
             }
-            // On the first call, time restarts at 10 ms instead of dPoint.
-            if (0 >= etime)
-            {
-                dNextTime = DEVIATION_TIME;
-            }
-
             return nf;
         }
 

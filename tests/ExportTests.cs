@@ -57,4 +57,13 @@ public class ExportTests
 		Assert.Null(Smf.Lines(source, 0, 1, StringTable.GetString189()));
 	}
 
+	[Fact]
+	public void CompactTakesEachNoteOfAnUnevenChordOnce()
+	{
+		Track played = new Track().Tempo(0, 500000).Note(0, 0, 64, 480).On(0, 0, 72).On(5, 0, 60).Off(475, 0, 72).Off(0, 0, 60).Note(0, 0, 67, 480);
+		MidiConverter converter = Load(played, out string source);
+		WindowGrouper grouper = new WindowGrouper(Smf.Map(converter), false, false, true);
+		Smf.Export(source, grouper.Result, MidiTextExporter.ExportMode.Compact);
+		Assert.Equal(new[] { Smf.Line(64, 500, 500), Smf.Line(72, 500, 500), Smf.Line(67, 0, 500) }, Smf.Lines(source, 0, 0, StringTable.GetString189()));
+	}
 }

@@ -146,13 +146,13 @@ public class MainForm : Form
 	}
 
 	/// <summary>
-	/// The log is cleared after the reader is built, so anything the reader writes while it is
-	/// constructed is lost. The converter is then built from the new reader.
+	/// The log is cleared before the reader is built, so what the reader writes while it is
+	/// constructed stands above the header. The converter is then built from the new reader.
 	/// </summary>
 	private bool LoadFile()
 	{
-		midiReader = new MidiFileReader(logTextBox, fileLabel.Text);
 		logTextBox.Clear();
+		midiReader = new MidiFileReader(logTextBox, fileLabel.Text);
 		bool hasEvents = PrintHeader();
 		converter = new MidiConverter(logTextBox, midiReader);
 		return hasEvents;

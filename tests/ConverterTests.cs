@@ -19,7 +19,7 @@ public class ConverterTests
 			.Note(0, 0, 60, 480)
 			.On(0, 1, 72).Event(240, 0xff, 0x06, 1, 'M').Off(240, 1, 72)
 			.Note(0, 0, 62, 480);
-		MidiConverter converter = Smf.Convert(Smf.Write(Smf.File(0, 480, track.Chunk())), new RichTextBox());
+		MidiConverter converter = Smf.Load(out _, track);
 		Assert.Equal(new[] { 60, 72, 62 }, converter.Notes.Select(note => (int)note.Note));
 		Assert.Equal(new[] { 0, 0.5, 1.0 }, Starts(converter));
 		Assert.Equal(new[] { 0.5, 1.0, 1.5 }, Ends(converter));
@@ -34,7 +34,7 @@ public class ConverterTests
 		{
 			notes.Note(0, 0, note, 480);
 		}
-		MidiConverter converter = Smf.Convert(Smf.Write(Smf.File(1, 480, tempos.Chunk(), notes.Chunk())), new RichTextBox());
+		MidiConverter converter = Smf.Load(out _, tempos, notes);
 		Assert.Equal(new[] { 0, 0.5, 1.0, 2.0, 3.0, 3.25 }, Starts(converter));
 		Assert.Equal(new[] { 0.5, 1.0, 2.0, 3.0, 3.25, 3.5 }, Ends(converter));
 	}
@@ -43,7 +43,7 @@ public class ConverterTests
 	public void NoteOffClosesTheNewestOpenNoteOfItsPitch()
 	{
 		Track track = new Track().Tempo(0, 500000).On(0, 0, 60).On(240, 0, 60).Off(240, 0, 60).Off(240, 0, 60);
-		MidiConverter converter = Smf.Convert(Smf.Write(Smf.File(0, 480, track.Chunk())), new RichTextBox());
+		MidiConverter converter = Smf.Load(out _, track);
 		Assert.Equal(new ulong[] { 0, 240 }, converter.Notes.Select(note => note.StartTick));
 		Assert.Equal(new ulong[] { 720, 480 }, converter.Notes.Select(note => note.EndTick));
 	}

@@ -80,6 +80,13 @@ internal static class Smf
 
 	public static MidiConverter Convert(string path, RichTextBox log) => new MidiConverter(log, new MidiFileReader(log, path));
 
+	/// <summary>A file of the given tracks (format 1 where there are several) and its converter.</summary>
+	public static MidiConverter Load(out string source, params Track[] tracks)
+	{
+		source = Write(File(tracks.Length > 1 ? 1 : 0, 480, tracks.Select(track => track.Chunk()).ToArray()));
+		return Convert(source, new RichTextBox());
+	}
+
 	/// <summary>The mapper's groups, made as the main window makes them before each export.</summary>
 	public static List<NoteRangeMapper.NoteGroup> Map(MidiConverter converter, bool octaveOffset = true, MainForm.OutputMode mode = MainForm.OutputMode.Primary)
 	{

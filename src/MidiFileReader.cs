@@ -88,7 +88,7 @@ namespace Midi
             {
                 this.Header = new MidiHeader();
                 this.Tracks = new List<MidiTrack>();
-                using (BinaryReader reader = new BinaryReader(File.Open(fileName, FileMode.Open)))
+                using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
                 {
                     char[] headerChunk = reader.ReadChars(4);
                     this.Header.SetChunkId(headerChunk);

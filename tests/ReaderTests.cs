@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Strings;
@@ -42,6 +43,14 @@ public class ReaderTests
 		byte[] track = new Track().Note(0, 0, 60, 480).Chunk();
 		MidiFileReader reader = Smf.Read(Smf.File(1, 480, track, Track.Chunk("XTRA", new byte[] { 1, 2, 3, 4 }), track), new RichTextBox());
 		Assert.Single(reader.Tracks);
+	}
+
+	[Fact]
+	public void FileOpenElsewhereForReadingIsRead()
+	{
+		string path = Smf.Write(Smf.File(0, 480, new Track().Note(0, 0, 60, 480).Chunk()));
+		using FileStream elsewhere = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read);
+		Assert.Single(new MidiFileReader(new RichTextBox(), path).Tracks);
 	}
 
 	[Fact]

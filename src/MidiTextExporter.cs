@@ -104,25 +104,25 @@ namespace Midi
                     using (System.IO.StreamWriter writer = new System.IO.StreamWriter(outputPath, false, Encoding.GetEncoding(StringTable.GetString190())))
                     {
                         int index = 0;
-                        int carriedDelta = 0;
                         foreach (MidiConverter.NoteEvent noteEvent in group.Events)
                         {
-                            // A leading offset line is written only before the first event and
-                            // only when it starts after zero. For example, a first note at 1.25 s
-                            // writes 1250.
-                            if ((index == 0) && (0f < noteEvent.StartSeconds))
+                            // A leading offset line is written only before the first written event
+                            // and only when it starts after zero. For example, a first note at
+                            // 1.25 s writes 1250.
+                            if ((index == this.NextWritten(group, 0)) && (0f < noteEvent.StartSeconds))
                             {
                                 int offset = (int) (noteEvent.StartSeconds * 1000f);
                                 writer.WriteLine(StringTable.GetString191() + offset.ToString());
                             }
                             int delta = 0;
                             int duration = -1;
-                            // The last event has no successor, so its delay stays 0 and only its
-                            // length is computed.
-                            bool isLast = index == (group.Events.Count - 1);
+                            // The last written event has no successor, so its delay stays 0 and
+                            // only its length is computed.
+                            int next = this.NextWritten(group, index + 1);
+                            bool isLast = next == group.Events.Count;
                             if (!isLast)
                             {
-                                this.ComputeTimings(group.Events[index], group.Events[index + 1], out delta, out duration);
+                                this.ComputeTimings(group.Events[index], group.Events[next], out delta, out duration);
                             }
                             else
                             {
@@ -150,10 +150,8 @@ namespace Midi
                                 {
                                     case MainForm.OutputMode.Text:
                                     {
-                                        // The dropped note's delay is saved so the next written
-                                        // note still lands at the right time. For example, a
-                                        // skipped 200 followed by a kept 300 writes 500.
-                                        carriedDelta += delta;
+                                        // The delay of the note written before runs past this one
+                                        // to the next written note.
                                         skipped = true;
                                         break;
                                     }
@@ -164,10 +162,6 @@ namespace Midi
                             }
                             if (!skipped)
                             {
-                                // The carried delay is added only to a note that is written. Any
-                                // delay still carried after the last note is discarded.
-                                delta += carriedDelta;
-                                carriedDelta = 0;
                                 if (this.applyFormat && (MainForm.ExportFormat.Extended == this.format))
                                 {
                                     // Extended format leaves out the length field and writes only
@@ -188,6 +182,19 @@ namespace Midi
                 }
             }
             MessageBox.Show(StringTable.GetString196(), StringTable.GetString197(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        /// <summary>
+        /// The first index from start on whose note is written; Text mode writes no note out of
+        /// range. It is the count of events when there is none.
+        /// </summary>
+        private int NextWritten(NoteRangeMapper.NoteGroup group, int start)
+        {
+            while ((start < group.Events.Count) && (MainForm.OutputMode.Text == this.outputMode) && !NoteRangeMapper.IsInRange(group.Events[start].Note))
+            {
+                start++;
+            }
+            return start;
         }
 
         /// <summary>

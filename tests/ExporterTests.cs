@@ -48,11 +48,15 @@ public class ExporterTests
 	}
 
 	[Fact]
-	public void NoteDroppedInTextModeHandsItsDelayOn()
+	public void NotesDroppedInTextModeLeaveTheOthersOnTime()
 	{
 		MidiConverter converter = Smf.Load(out string source, new Track().Tempo(0, 500000).Note(0, 0, 60, 480).Note(0, 0, 90, 480).Note(0, 0, 62, 480));
 		Smf.Export(source, Smf.Map(converter), ExportMode.Plain, outputMode: MainForm.OutputMode.Text);
-		Assert.Equal(new[] { Smf.Line(60, 500, 500), Smf.Line(62, 500, 500) }, Smf.Lines(source, 0, 0, StringTable.GetString187()));
+		Assert.Equal(new[] { Smf.Line(60, 1000, 500), Smf.Line(62, 0, 500) }, Smf.Lines(source, 0, 0, StringTable.GetString187()));
+
+		converter = Smf.Load(out source, new Track().Tempo(0, 500000).Note(0, 0, 90, 480).Note(0, 0, 60, 480).Note(0, 0, 62, 480));
+		Smf.Export(source, Smf.Map(converter), ExportMode.Plain, outputMode: MainForm.OutputMode.Text);
+		Assert.Equal(new[] { Smf.Offset(500), Smf.Line(60, 500, 500), Smf.Line(62, 0, 500) }, Smf.Lines(source, 0, 0, StringTable.GetString187()));
 	}
 
 	[Fact]

@@ -75,16 +75,15 @@ namespace Midi
         }
 
         /// <summary>
-        /// Moves a note by one octave only. A note more than 12 semitones outside the range is
-        /// still outside afterwards.
+        /// Moves a note by whole octaves until it lies inside the range.
         /// </summary>
         public static void ShiftIntoRange(ref int NoteNo)
         {
-            if (MinNote > NoteNo)
+            while (MinNote > NoteNo)
             {
                 NoteNo = NoteNo + 0xc;           //12半音上げ
             }
-            else if (MaxNote < NoteNo)
+            while (MaxNote < NoteNo)
             {
                 NoteNo = NoteNo - 0xc;           //12半音下げ
             }

@@ -28,12 +28,12 @@ public class MapperTests
 	}
 
 	[Fact]
-	public void OutOfRangeNotesAreKeptDroppedOrMovedOneOctave()
+	public void OutOfRangeNotesAreKeptDroppedOrMovedByOctavesIntoRange()
 	{
-		MidiConverter converter = Sequence(40, 60, 90, 20);
-		Assert.Equal(new[] { 40, 60, 90, 20 }, Notes(converter, true, OutputMode.Primary));
+		MidiConverter converter = Sequence(40, 60, 90, 20, 110);
+		Assert.Equal(new[] { 40, 60, 90, 20, 110 }, Notes(converter, true, OutputMode.Primary));
 		Assert.Equal(new[] { 60 }, Notes(converter, true, OutputMode.Text));
-		Assert.Equal(new[] { 52, 60, 78, 32 }, Notes(converter, true, OutputMode.Binary));
+		Assert.Equal(new[] { 52, 60, 78, 56, 74 }, Notes(converter, true, OutputMode.Binary));
 	}
 
 	[Fact]

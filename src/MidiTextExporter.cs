@@ -218,10 +218,10 @@ namespace Midi
             }
             // When the next note repeats the same pitch and the silence between them is shorter
             // than minimumGap, the note is shortened to keep that gap. For example, delay 500,
-            // length 480 and gap 50 give 450. This can go negative if the delay is below the gap.
+            // length 480 and gap 50 give 450. A delay below the gap gives length 0.
             if (((next != null) && (current.Note == next.Note)) && ((0 < this.minimumGap) && ((delta - duration) < this.minimumGap)))
             {
-                duration = delta - this.minimumGap;
+                duration = Math.Max(0, delta - this.minimumGap);
             }
         }
 

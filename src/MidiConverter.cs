@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Midi
@@ -230,7 +231,8 @@ namespace Midi
         }
 
         /// <summary>
-        /// Collects every Set Tempo meta event (FF 51 03) from all tracks into one list.
+        /// Collects every Set Tempo meta event (FF 51 03) from all tracks into one list, in tick
+        /// order.
         /// </summary>
         private void ReadTempos()
         {
@@ -273,6 +275,8 @@ namespace Midi
                     }
                 }
             }
+            // Tempos from several tracks are put in tick order; at the same tick, file order stays.
+            lT = lT.OrderBy(item => item.StartTick).ToList();
         }
 
         public void PrintNotes()
@@ -320,8 +324,8 @@ namespace Midi
 
         /// <summary>
         /// Walks the tempo list from last to first. Each tempo covers the span from its StartTick
-        /// up to the current tick, and then the tick is cut back to that StartTick. This assumes
-        /// the list is in ascending tick order.
+        /// up to the current tick, and then the tick is cut back to that StartTick. ReadTempos
+        /// puts the list in ascending tick order.
         /// </summary>
         private void TicksToSeconds(ulong ii, out float _T)
         {

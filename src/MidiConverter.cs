@@ -236,7 +236,8 @@ namespace Midi
         /// </summary>
         private void ReadTempos()
         {
-            lT = new List<TempoChange>();
+            // Until a file's first Set Tempo event, the standard 120 beats a minute holds.
+            lT = new List<TempoChange> { new TempoChange { SecondsPerBeat = 0.5f } };
             foreach (MidiFileReader.MidiTrack trackData in _smfdata.Tracks)
             {
                 ulong tick = 0;

@@ -37,6 +37,9 @@ public class ConverterTests
 		MidiConverter converter = Smf.Load(out _, tempos, notes);
 		Assert.Equal(new[] { 0, 0.5, 1.0, 2.0, 3.0, 3.25 }, Starts(converter));
 		Assert.Equal(new[] { 0.5, 1.0, 2.0, 3.0, 3.25, 3.5 }, Ends(converter));
+
+		// Before any Set Tempo event a file plays at 120 beats a minute.
+		Assert.Equal(new[] { 0, 0.5 }, Starts(Smf.Load(out _, new Track().Note(0, 0, 60, 480).Note(0, 0, 62, 480))));
 	}
 
 	[Fact]

@@ -104,12 +104,13 @@ namespace Midi
                     using (System.IO.StreamWriter writer = new System.IO.StreamWriter(outputPath, false, Encoding.GetEncoding(StringTable.GetString190())))
                     {
                         int index = 0;
+                        int first = this.NextWritten(group, 0);
                         foreach (MidiConverter.NoteEvent noteEvent in group.Events)
                         {
                             // A leading offset line is written only before the first written event
                             // and only when it starts after zero. For example, a first note at
                             // 1.25 s writes 1250.
-                            if ((index == this.NextWritten(group, 0)) && (0f < noteEvent.StartSeconds))
+                            if ((index == first) && (0f < noteEvent.StartSeconds))
                             {
                                 int offset = (int) (noteEvent.StartSeconds * 1000f);
                                 writer.WriteLine(StringTable.GetString191() + offset.ToString());

@@ -46,11 +46,11 @@ public class MainForm : Form
 
 	private FolderBrowserDialog folderBrowserDialog;
 
-	private TextBox firstValueTextBox;
+	private TextBox channelTextBox;
 
-	private Label firstValueLabel;
+	private Label channelLabel;
 
-	private CheckBox mapRangeCheckBox;
+	private CheckBox keepPitchCheckBox;
 
 	private Button exportLabeledButton;
 
@@ -64,13 +64,13 @@ public class MainForm : Form
 
 	private RadioButton extendedRadioButton;
 
-	private CheckBox firstOptionCheckBox;
+	private CheckBox preferLongestCheckBox;
 
 	private RadioButton fullRadioButton;
 
 	private Button exportCompactButton;
 
-	private CheckBox secondOptionCheckBox;
+	private CheckBox preferInRangeCheckBox;
 
 	private GroupBox optionGroupBox;
 
@@ -82,9 +82,9 @@ public class MainForm : Form
 
 	private RadioButton primaryRadioButton;
 
-	private TextBox secondValueTextBox;
+	private TextBox minimumGapTextBox;
 
-	private Label secondValueLabel;
+	private Label minimumGapLabel;
 
 	public MainForm()
 	{
@@ -202,10 +202,10 @@ public class MainForm : Form
 	/// <summary>
 	/// Empty or non-numeric text yields 0 instead of throwing.
 	/// </summary>
-	private int GetSecondValue()
+	private int GetMinimumGap()
 	{
 		int value = 0;
-		int.TryParse(secondValueTextBox.Text, out value);
+		int.TryParse(minimumGapTextBox.Text, out value);
 		return value;
 	}
 
@@ -218,14 +218,14 @@ public class MainForm : Form
 		UpdateExportFormat();
 		logTextBox.AppendText(Environment.NewLine + StringTable.GetString212() + Environment.NewLine);
 		converter.ResetNotes();
-		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes, mapRangeCheckBox.Checked, GetSelectedMode());
+		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes, keepPitchCheckBox.Checked, GetSelectedMode());
 		string directory = SelectOutputDirectory();
 		if (directory != null)
 		{
-			int secondValue = GetSecondValue();
-			// int.Parse throws on empty or non-numeric text in the first box, unlike
-			// GetSecondValue.
-			new MidiTextExporter(fileLabel.Text, directory, mapper.Groups, MidiTextExporter.ExportMode.Plain, exportFormat, int.Parse(firstValueTextBox.Text), logTextBox, GetSelectedMode(), secondValue);
+			int minimumGap = GetMinimumGap();
+			// int.Parse throws on empty or non-numeric text in the channel box, unlike
+			// GetMinimumGap.
+			new MidiTextExporter(fileLabel.Text, directory, mapper.Groups, MidiTextExporter.ExportMode.Plain, exportFormat, int.Parse(channelTextBox.Text), logTextBox, GetSelectedMode(), minimumGap);
 			logTextBox.AppendText(StringTable.GetString213() + Environment.NewLine);
 			return;
 		}
@@ -260,14 +260,14 @@ public class MainForm : Form
 		UpdateExportFormat();
 		logTextBox.AppendText(Environment.NewLine + StringTable.GetString215() + Environment.NewLine);
 		converter.ResetNotes();
-		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes, mapRangeCheckBox.Checked, GetSelectedMode());
+		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes, keepPitchCheckBox.Checked, GetSelectedMode());
 		// The last flag is true only for the Default format.
-		GroupSimplifier simplifier = new GroupSimplifier(mapper.Groups, firstOptionCheckBox.Checked, secondOptionCheckBox.Checked, exportFormat == ExportFormat.Default);
+		GroupSimplifier simplifier = new GroupSimplifier(mapper.Groups, preferLongestCheckBox.Checked, preferInRangeCheckBox.Checked, exportFormat == ExportFormat.Default);
 		string directory = SelectOutputDirectory();
 		if (directory != null)
 		{
-			int secondValue = GetSecondValue();
-			new MidiTextExporter(fileLabel.Text, directory, simplifier.Result, MidiTextExporter.ExportMode.Labeled, exportFormat, int.Parse(firstValueTextBox.Text), logTextBox, GetSelectedMode(), secondValue);
+			int minimumGap = GetMinimumGap();
+			new MidiTextExporter(fileLabel.Text, directory, simplifier.Result, MidiTextExporter.ExportMode.Labeled, exportFormat, int.Parse(channelTextBox.Text), logTextBox, GetSelectedMode(), minimumGap);
 			logTextBox.AppendText(StringTable.GetString213() + Environment.NewLine);
 			return;
 		}
@@ -279,13 +279,13 @@ public class MainForm : Form
 		UpdateExportFormat();
 		logTextBox.AppendText(Environment.NewLine + StringTable.GetString216() + Environment.NewLine);
 		converter.ResetNotes();
-		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes, mapRangeCheckBox.Checked, GetSelectedMode());
-		WindowGrouper grouper = new WindowGrouper(mapper.Groups, firstOptionCheckBox.Checked, secondOptionCheckBox.Checked, exportFormat == ExportFormat.Default);
+		NoteRangeMapper mapper = new NoteRangeMapper(logTextBox, converter.Notes, keepPitchCheckBox.Checked, GetSelectedMode());
+		WindowGrouper grouper = new WindowGrouper(mapper.Groups, preferLongestCheckBox.Checked, preferInRangeCheckBox.Checked, exportFormat == ExportFormat.Default);
 		string directory = SelectOutputDirectory();
 		if (directory != null)
 		{
-			int secondValue = GetSecondValue();
-			new MidiTextExporter(fileLabel.Text, directory, grouper.Result, MidiTextExporter.ExportMode.Compact, exportFormat, int.Parse(firstValueTextBox.Text), logTextBox, GetSelectedMode(), secondValue);
+			int minimumGap = GetMinimumGap();
+			new MidiTextExporter(fileLabel.Text, directory, grouper.Result, MidiTextExporter.ExportMode.Compact, exportFormat, int.Parse(channelTextBox.Text), logTextBox, GetSelectedMode(), minimumGap);
 			logTextBox.AppendText(StringTable.GetString213() + Environment.NewLine);
 			return;
 		}
@@ -324,8 +324,8 @@ public class MainForm : Form
 	{
 		ComponentResourceManager resources = new ComponentResourceManager(typeof(MainForm));
 		splitContainer = new SplitContainer();
-		secondValueTextBox = new TextBox();
-		secondValueLabel = new Label();
+		minimumGapTextBox = new TextBox();
+		minimumGapLabel = new Label();
 		outputGroupBox = new GroupBox();
 		binaryRadioButton = new RadioButton();
 		textRadioButton = new RadioButton();
@@ -333,17 +333,17 @@ public class MainForm : Form
 		exportCompactButton = new Button();
 		convertGroupBox = new GroupBox();
 		optionGroupBox = new GroupBox();
-		firstOptionCheckBox = new CheckBox();
-		secondOptionCheckBox = new CheckBox();
+		preferLongestCheckBox = new CheckBox();
+		preferInRangeCheckBox = new CheckBox();
 		formatGroupBox = new GroupBox();
 		fullRadioButton = new RadioButton();
 		compactRadioButton = new RadioButton();
 		defaultRadioButton = new RadioButton();
 		extendedRadioButton = new RadioButton();
 		exportLabeledButton = new Button();
-		mapRangeCheckBox = new CheckBox();
-		firstValueTextBox = new TextBox();
-		firstValueLabel = new Label();
+		keepPitchCheckBox = new CheckBox();
+		channelTextBox = new TextBox();
+		channelLabel = new Label();
 		exportPlainButton = new Button();
 		fileLabel = new Label();
 		logTextBox = new RichTextBox();
@@ -361,32 +361,32 @@ public class MainForm : Form
 		splitContainer.Location = new Point(0, 0);
 		splitContainer.Name = StringTable.GetString217();
 		splitContainer.Orientation = Orientation.Horizontal;
-		splitContainer.Panel1.Controls.Add(secondValueTextBox);
-		splitContainer.Panel1.Controls.Add(secondValueLabel);
+		splitContainer.Panel1.Controls.Add(minimumGapTextBox);
+		splitContainer.Panel1.Controls.Add(minimumGapLabel);
 		splitContainer.Panel1.Controls.Add(outputGroupBox);
 		splitContainer.Panel1.Controls.Add(exportCompactButton);
 		splitContainer.Panel1.Controls.Add(convertGroupBox);
 		splitContainer.Panel1.Controls.Add(exportLabeledButton);
-		splitContainer.Panel1.Controls.Add(mapRangeCheckBox);
-		splitContainer.Panel1.Controls.Add(firstValueTextBox);
-		splitContainer.Panel1.Controls.Add(firstValueLabel);
+		splitContainer.Panel1.Controls.Add(keepPitchCheckBox);
+		splitContainer.Panel1.Controls.Add(channelTextBox);
+		splitContainer.Panel1.Controls.Add(channelLabel);
 		splitContainer.Panel1.Controls.Add(exportPlainButton);
 		splitContainer.Panel1.Controls.Add(fileLabel);
 		splitContainer.Panel2.Controls.Add(logTextBox);
 		splitContainer.Size = new Size(966, 544);
 		splitContainer.SplitterDistance = 260;
 		splitContainer.TabIndex = 0;
-		secondValueTextBox.Location = new Point(131, 114);
-		secondValueTextBox.Name = StringTable.GetString218();
-		secondValueTextBox.Size = new Size(81, 19);
-		secondValueTextBox.TabIndex = 22;
-		secondValueTextBox.Text = StringTable.GetString219();
-		secondValueLabel.AutoSize = true;
-		secondValueLabel.Location = new Point(23, 118);
-		secondValueLabel.Name = StringTable.GetString220();
-		secondValueLabel.Size = new Size(45, 12);
-		secondValueLabel.TabIndex = 21;
-		secondValueLabel.Text = StringTable.GetString221();
+		minimumGapTextBox.Location = new Point(131, 114);
+		minimumGapTextBox.Name = StringTable.GetString218();
+		minimumGapTextBox.Size = new Size(81, 19);
+		minimumGapTextBox.TabIndex = 22;
+		minimumGapTextBox.Text = StringTable.GetString219();
+		minimumGapLabel.AutoSize = true;
+		minimumGapLabel.Location = new Point(23, 118);
+		minimumGapLabel.Name = StringTable.GetString220();
+		minimumGapLabel.Size = new Size(45, 12);
+		minimumGapLabel.TabIndex = 21;
+		minimumGapLabel.Text = StringTable.GetString221();
 		outputGroupBox.Controls.Add(binaryRadioButton);
 		outputGroupBox.Controls.Add(textRadioButton);
 		outputGroupBox.Controls.Add(primaryRadioButton);
@@ -435,28 +435,28 @@ public class MainForm : Form
 		convertGroupBox.TabIndex = 16;
 		convertGroupBox.TabStop = false;
 		convertGroupBox.Text = StringTable.GetString233();
-		optionGroupBox.Controls.Add(firstOptionCheckBox);
-		optionGroupBox.Controls.Add(secondOptionCheckBox);
+		optionGroupBox.Controls.Add(preferLongestCheckBox);
+		optionGroupBox.Controls.Add(preferInRangeCheckBox);
 		optionGroupBox.Location = new Point(21, 31);
 		optionGroupBox.Name = StringTable.GetString234();
 		optionGroupBox.Size = new Size(177, 74);
 		optionGroupBox.TabIndex = 17;
 		optionGroupBox.TabStop = false;
 		optionGroupBox.Text = StringTable.GetString235();
-		firstOptionCheckBox.AutoSize = true;
-		firstOptionCheckBox.Location = new Point(15, 18);
-		firstOptionCheckBox.Name = StringTable.GetString236();
-		firstOptionCheckBox.Size = new Size(86, 16);
-		firstOptionCheckBox.TabIndex = 14;
-		firstOptionCheckBox.Text = StringTable.GetString237();
-		firstOptionCheckBox.UseVisualStyleBackColor = true;
-		secondOptionCheckBox.AutoSize = true;
-		secondOptionCheckBox.Location = new Point(15, 40);
-		secondOptionCheckBox.Name = StringTable.GetString238();
-		secondOptionCheckBox.Size = new Size(84, 16);
-		secondOptionCheckBox.TabIndex = 16;
-		secondOptionCheckBox.Text = StringTable.GetString239();
-		secondOptionCheckBox.UseVisualStyleBackColor = true;
+		preferLongestCheckBox.AutoSize = true;
+		preferLongestCheckBox.Location = new Point(15, 18);
+		preferLongestCheckBox.Name = StringTable.GetString236();
+		preferLongestCheckBox.Size = new Size(86, 16);
+		preferLongestCheckBox.TabIndex = 14;
+		preferLongestCheckBox.Text = StringTable.GetString237();
+		preferLongestCheckBox.UseVisualStyleBackColor = true;
+		preferInRangeCheckBox.AutoSize = true;
+		preferInRangeCheckBox.Location = new Point(15, 40);
+		preferInRangeCheckBox.Name = StringTable.GetString238();
+		preferInRangeCheckBox.Size = new Size(84, 16);
+		preferInRangeCheckBox.TabIndex = 16;
+		preferInRangeCheckBox.Text = StringTable.GetString239();
+		preferInRangeCheckBox.UseVisualStyleBackColor = true;
 		formatGroupBox.Controls.Add(fullRadioButton);
 		formatGroupBox.Controls.Add(compactRadioButton);
 		formatGroupBox.Controls.Add(defaultRadioButton);
@@ -505,26 +505,26 @@ public class MainForm : Form
 		exportLabeledButton.Text = StringTable.GetString250();
 		exportLabeledButton.UseVisualStyleBackColor = true;
 		exportLabeledButton.Click += exportLabeledButton_Click;
-		mapRangeCheckBox.AutoSize = true;
-		mapRangeCheckBox.Checked = true;
-		mapRangeCheckBox.CheckState = CheckState.Checked;
-		mapRangeCheckBox.Location = new Point(24, 69);
-		mapRangeCheckBox.Name = StringTable.GetString251();
-		mapRangeCheckBox.Size = new Size(187, 16);
-		mapRangeCheckBox.TabIndex = 12;
-		mapRangeCheckBox.Text = StringTable.GetString252();
-		mapRangeCheckBox.UseVisualStyleBackColor = true;
-		firstValueTextBox.Location = new Point(131, 91);
-		firstValueTextBox.Name = StringTable.GetString253();
-		firstValueTextBox.Size = new Size(81, 19);
-		firstValueTextBox.TabIndex = 8;
-		firstValueTextBox.Text = StringTable.GetString254();
-		firstValueLabel.AutoSize = true;
-		firstValueLabel.Location = new Point(23, 95);
-		firstValueLabel.Name = StringTable.GetString255();
-		firstValueLabel.Size = new Size(86, 12);
-		firstValueLabel.TabIndex = 7;
-		firstValueLabel.Text = StringTable.GetString256();
+		keepPitchCheckBox.AutoSize = true;
+		keepPitchCheckBox.Checked = true;
+		keepPitchCheckBox.CheckState = CheckState.Checked;
+		keepPitchCheckBox.Location = new Point(24, 69);
+		keepPitchCheckBox.Name = StringTable.GetString251();
+		keepPitchCheckBox.Size = new Size(187, 16);
+		keepPitchCheckBox.TabIndex = 12;
+		keepPitchCheckBox.Text = StringTable.GetString252();
+		keepPitchCheckBox.UseVisualStyleBackColor = true;
+		channelTextBox.Location = new Point(131, 91);
+		channelTextBox.Name = StringTable.GetString253();
+		channelTextBox.Size = new Size(81, 19);
+		channelTextBox.TabIndex = 8;
+		channelTextBox.Text = StringTable.GetString254();
+		channelLabel.AutoSize = true;
+		channelLabel.Location = new Point(23, 95);
+		channelLabel.Name = StringTable.GetString255();
+		channelLabel.Size = new Size(86, 12);
+		channelLabel.TabIndex = 7;
+		channelLabel.Text = StringTable.GetString256();
 		exportPlainButton.Enabled = false;
 		exportPlainButton.Location = new Point(749, 12);
 		exportPlainButton.Name = StringTable.GetString257();

@@ -27,23 +27,23 @@ namespace Midi
             /// <summary>
             /// Seconds for one quarter note at this tempo.
             /// </summary>
-            private float TM;
+            private float secondsPerBeat;
 
             public float SecondsPerBeat
             {
-                get { return TM; }
-                set { TM = value; }
+                get { return secondsPerBeat; }
+                set { secondsPerBeat = value; }
             }
 
             /// <summary>
             /// Absolute tick of the event at which this tempo takes effect.
             /// </summary>
-            private ulong TU;
+            private ulong startTick;
 
             public ulong StartTick
             {
-                get { return TU; }
-                set { TU = value; }
+                get { return startTick; }
+                set { startTick = value; }
             }
         }
 
@@ -73,8 +73,8 @@ namespace Midi
             //音量
             private byte VELOCITY;
 
-            private ulong TU;
-            private ulong TU_OFF;
+            private ulong startTick;
+            private ulong endTick;
 
             private float TIMESEC;
             private float TIMESEC_OFF;
@@ -83,11 +83,11 @@ namespace Midi
             /// Index of this note inside the list being simplified. It is set during chord
             /// reduction and cleared by ResetOrdering.
             /// </summary>
-            private int SYOSETSU;
+            private int listIndex;
             /// <summary>
             /// Score added up during chord reduction. The highest score wins.
             /// </summary>
-            private byte INT;
+            private byte priority;
 
             public object Clone()
             {
@@ -164,14 +164,14 @@ namespace Midi
 
             public ulong StartTick
             {
-                get { return TU; }
-                set { TU = value; }
+                get { return startTick; }
+                set { startTick = value; }
             }
 
             public ulong EndTick
             {
-                get { return TU_OFF; }
-                set { TU_OFF = value; }
+                get { return endTick; }
+                set { endTick = value; }
             }
 
             public float StartSeconds
@@ -188,20 +188,20 @@ namespace Midi
 
             public int ListIndex
             {
-                get { return SYOSETSU; }
-                set { SYOSETSU = value; }
+                get { return listIndex; }
+                set { listIndex = value; }
             }
 
             public byte Priority
             {
-                get { return INT; }
-                set { INT = value; }
+                get { return priority; }
+                set { priority = value; }
             }
         }
 
 
         //テンポ変更リスト
-        private List<TempoChange> lT;
+        private List<TempoChange> tempos;
 
         //出力
         private List<NoteEvent> NOTE_L;
@@ -237,7 +237,7 @@ namespace Midi
         private void ReadTempos()
         {
             // Until a file's first Set Tempo event, the standard 120 beats a minute holds.
-            lT = new List<TempoChange> { new TempoChange { SecondsPerBeat = 0.5f } };
+            tempos = new List<TempoChange> { new TempoChange { SecondsPerBeat = 0.5f } };
             foreach (MidiFileReader.MidiTrack trackData in _smfdata.Tracks)
             {
                 ulong tick = 0;
@@ -260,24 +260,24 @@ namespace Midi
                         }
 
                         //データを変換
-                        ulong lnTUSPLITDATA = 0;
+                        ulong microseconds = 0;
                         foreach (byte value in ev.Payload)
                         {
-                            lnTUSPLITDATA = lnTUSPLITDATA + (ulong)(value * i);
+                            microseconds = microseconds + (ulong)(value * i);
                             // Example: the bytes 07 A1 20 give 0x07A120 = 500000.
                             i = i >> 8;
                         }
 
                         TempoChange item = new TempoChange();
                         // Microseconds to seconds. 500000 gives 0.5 s per quarter note.
-                        item.SecondsPerBeat = (float)lnTUSPLITDATA * 0.000001f;
+                        item.SecondsPerBeat = (float)microseconds * 0.000001f;
                         item.StartTick = tick;
-                        lT.Add(item);
+                        tempos.Add(item);
                     }
                 }
             }
             // Tempos from several tracks are put in tick order; at the same tick, file order stays.
-            lT = lT.OrderBy(item => item.StartTick).ToList();
+            tempos = tempos.OrderBy(item => item.StartTick).ToList();
         }
 
         public void PrintNotes()
@@ -317,8 +317,6 @@ namespace Midi
 
                 this.TicksToSeconds(item.EndTick, out ft);
                 item.EndSeconds = ft;
-                
-                Notes[i] = item;
             }
 
         }
@@ -328,19 +326,19 @@ namespace Midi
         /// up to the current tick, and then the tick is cut back to that StartTick. ReadTempos
         /// puts the list in ascending tick order.
         /// </summary>
-        private void TicksToSeconds(ulong ii, out float _T)
+        private void TicksToSeconds(ulong tick, out float seconds)
         {
-            _T = 0;
-            for (int j = lT.Count - 1; j >= 0; j--)
+            seconds = 0;
+            for (int j = tempos.Count - 1; j >= 0; j--)
             {
-                if (ii > lT[j].StartTick)
+                if (tick > tempos[j].StartTick)
                 {
-                    ulong tmp = ii - lT[j].StartTick;
+                    ulong tmp = tick - tempos[j].StartTick;
                     // Example: with 480 ticks per beat (the division) and 0.5 s per
                     // beat, 960 ticks add 1.0 s.
-                    _T = _T + ((float)tmp / (float)(_smfdata.Header.Division) * lT[j].SecondsPerBeat);
+                    seconds = seconds + ((float)tmp / (float)(_smfdata.Header.Division) * tempos[j].SecondsPerBeat);
 
-                    ii = lT[j].StartTick;
+                    tick = tempos[j].StartTick;
                 }
             }
         }
@@ -356,19 +354,19 @@ namespace Midi
             foreach (MidiFileReader.MidiTrack trackData in _smfdata.Tracks)
             {
                 //trackイベント
-                foreach (MidiFileReader.MidiTrack.MidiEvent track in trackData.Events())
+                foreach (MidiFileReader.MidiTrack.MidiEvent ev in trackData.Events())
                 {
-                    TUTOTAL[trackCNT] += track.DeltaTime;
+                    TUTOTAL[trackCNT] += ev.DeltaTime;
                     //ステータスバイト
-                    if (0xF0 > track.Status)
+                    if (0xF0 > ev.Status)
                     {
 
                         //チャンネルイベント
-                        byte ChannelEvent = (byte)(track.Status & 0xF0);
+                        byte ChannelEvent = (byte)(ev.Status & 0xF0);
 
                         
                         //チャンネル
-                        int iSONANT = track.Status & 0x0F;
+                        int channel = ev.Status & 0x0F;
 
                         bool bCheck = false;
                         switch (ChannelEvent)
@@ -387,23 +385,23 @@ namespace Midi
                             {
                                 // A note-on with velocity 0 is only warned about. It is still
                                 // stored as a new note and does not end an open note.
-                                if (0 == track.Data2)
+                                if (0 == ev.Data2)
                                 {
                                     _TextBox.AppendText(Strings.StringTable.GetString2() + Environment.NewLine);
                                 }
 
                                 NoteEvent item = new NoteEvent();
-                                item.Channel = iSONANT;
-                                item.Note = track.Data1;
+                                item.Channel = channel;
+                                item.Note = ev.Data1;
                                 item.Track = trackCNT;
-                                item.Velocity = track.Data2;
+                                item.Velocity = ev.Data2;
                                 item.StartTick = TUTOTAL[trackCNT];
                                 Notes.Add(item);
 
                                 //トラック X チャンネル
-                                if ((iSONANT < ChannelCount) && (TrackCount > trackCNT))
+                                if ((channel < ChannelCount) && (TrackCount > trackCNT))
                                 {
-                                    iSPLITCNT[trackCNT, iSONANT]++;
+                                    iSPLITCNT[trackCNT, channel]++;
                                 }
                                 else
                                 {
@@ -421,13 +419,12 @@ namespace Midi
                                     NoteEvent NoteData = Notes[k];
                                     // An EndTick of 0 marks the note as still open. A note that
                                     // really ends at tick 0 therefore stays open.
-                                    if ((ulong.Parse("0") == NoteData.EndTick)
-                                        && (iSONANT == NoteData.Channel)
-                                        && (track.Data1 == NoteData.Note)
+                                    if ((0 == NoteData.EndTick)
+                                        && (channel == NoteData.Channel)
+                                        && (ev.Data1 == NoteData.Note)
                                         && (trackCNT == NoteData.Track))
                                     {
                                         NoteData.EndTick = TUTOTAL[trackCNT];
-                                        Notes[k] = NoteData;
                                         bCHECK = true;
                                         break;
                                     }

@@ -17,9 +17,9 @@ namespace Midi
         /// </summary>
         public class NoteGroup
         {
-            private int _CHANNEL;
+            private int channel;
             private int track;
-            private List<MidiConverter.NoteEvent> _nf;
+            private List<MidiConverter.NoteEvent> events;
 
             public NoteGroup()
             {
@@ -28,8 +28,8 @@ namespace Midi
 
             public int Channel
             {
-                get { return _CHANNEL; }
-                set { _CHANNEL = value; }
+                get { return channel; }
+                set { channel = value; }
             }
 
             public int Track
@@ -40,21 +40,21 @@ namespace Midi
 
             public List<MidiConverter.NoteEvent> Events
             {
-                get { return _nf; }
-                set { _nf = value; }
+                get { return events; }
+                set { events = value; }
             }
         }
 
 
-        private List<NoteGroup> _snf;
+        private List<NoteGroup> groups;
 
         private RichTextBox _TextBox;
-        private bool bSYO_NOTE;
+        private bool keepPitch;
 
         //入力ノート
         private List<MidiConverter.NoteEvent> NOTE_L;
 
-        private MainForm.OutputMode _TYPE;
+        private MainForm.OutputMode outputMode;
 
         /// <summary>
         /// Range of MIDI notes that count as playable: 48 to 85 inclusive.
@@ -90,14 +90,14 @@ namespace Midi
         }
 
         /// <summary>
-        /// When bSYOSET_NOTE is false, every note is raised by 48 before the range check.
+        /// When keepPitch is false, every note is raised by 48 before the range check.
         /// </summary>
-        public NoteRangeMapper(RichTextBox TextBox , List<MidiConverter.NoteEvent> smfdata,bool bSYOSET_NOTE, MainForm.OutputMode _TYPE)
+        public NoteRangeMapper(RichTextBox TextBox , List<MidiConverter.NoteEvent> smfdata,bool keepPitch, MainForm.OutputMode outputMode)
         {
             _TextBox = TextBox;
             NOTE_L = smfdata;
-            this.bSYO_NOTE = bSYOSET_NOTE;
-            this._TYPE = _TYPE;
+            this.keepPitch = keepPitch;
+            this.outputMode = outputMode;
             BuildGroups();
         }
 
@@ -115,15 +115,15 @@ namespace Midi
             }
         }
 
-        private void BuildGroup(int bynki, int indx)
+        private void BuildGroup(int track, int channel)
         {
             NoteGroup item = new NoteGroup();
-            item.Channel = indx;
-            item.Track = bynki;
+            item.Channel = channel;
+            item.Track = track;
             // Default offset of 48 semitones (4 octaves), applied when raw note numbers need
             // raising.
             int NoteOctSet = 48;
-            if (bSYO_NOTE)
+            if (keepPitch)
             {
                 NoteOctSet = 0;
             }
@@ -132,7 +132,7 @@ namespace Midi
             //音程を補正する
             foreach (MidiConverter.NoteEvent raw in NOTE_L)
             {
-                if ((raw.Channel == indx) && (raw.Track == bynki))
+                if ((raw.Channel == channel) && (raw.Track == track))
                 {
                     // A copy, so changing Note below, and the later passes' changes, leave the
                     // converter's own note list as it is.
@@ -155,7 +155,7 @@ namespace Midi
                     if(false == IsInRange((byte)iwork))
                     {
                         //ピアノ音域外
-                        switch(_TYPE)
+                        switch(outputMode)
                         {
                             case MainForm.OutputMode.Text:
                                 //音域外のノートは出力しない
@@ -204,8 +204,8 @@ namespace Midi
         //トラック・チャンネル毎のノート情報
         public List<NoteGroup> Groups
         {
-            get { return _snf; }
-            private set { _snf = value; }
+            get { return groups; }
+            private set { groups = value; }
         }
     }
 }

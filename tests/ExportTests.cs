@@ -22,9 +22,9 @@ public class ExportTests
 	public void ExportingTwiceWritesTheSameFile()
 	{
 		MidiConverter converter = Smf.Load(out string source, new Track().Tempo(0, 500000).Note(0, 0, 64, 480));
-		Smf.Export(source, Smf.Map(converter, octaveOffset: false), MidiTextExporter.ExportMode.Plain);
+		Smf.Export(source, Smf.Map(converter, keepPitch: false), MidiTextExporter.ExportMode.Plain);
 		string[] first = Smf.Lines(source, 0, 0, StringTable.GetString187());
-		Smf.Export(source, Smf.Map(converter, octaveOffset: false), MidiTextExporter.ExportMode.Plain);
+		Smf.Export(source, Smf.Map(converter, keepPitch: false), MidiTextExporter.ExportMode.Plain);
 		Assert.Equal(new[] { Smf.Line(112, 0, 500) }, first);
 		Assert.Equal(first, Smf.Lines(source, 0, 0, StringTable.GetString187()));
 	}

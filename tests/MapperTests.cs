@@ -6,8 +6,8 @@ namespace Midi.Tests;
 
 public class MapperTests
 {
-	private static int[] Notes(MidiConverter converter, bool octaveOffset, OutputMode mode) =>
-		Smf.Map(converter, octaveOffset, mode).SelectMany(group => group.Events).Select(note => (int)note.Note).ToArray();
+	private static int[] Notes(MidiConverter converter, bool keepPitch, OutputMode mode) =>
+		Smf.Map(converter, keepPitch, mode).SelectMany(group => group.Events).Select(note => (int)note.Note).ToArray();
 
 	private static MidiConverter Sequence(params int[] notes)
 	{

@@ -88,10 +88,10 @@ internal static class Smf
 	}
 
 	/// <summary>The mapper's groups, made as the main window makes them before each export.</summary>
-	public static List<NoteRangeMapper.NoteGroup> Map(MidiConverter converter, bool octaveOffset = true, MainForm.OutputMode mode = MainForm.OutputMode.Primary)
+	public static List<NoteRangeMapper.NoteGroup> Map(MidiConverter converter, bool keepPitch = true, MainForm.OutputMode mode = MainForm.OutputMode.Primary)
 	{
 		converter.ResetNotes();
-		return new NoteRangeMapper(new RichTextBox(), converter.Notes, octaveOffset, mode).Groups;
+		return new NoteRangeMapper(new RichTextBox(), converter.Notes, keepPitch, mode).Groups;
 	}
 
 	/// <summary>

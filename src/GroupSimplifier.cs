@@ -15,7 +15,7 @@ namespace Midi
         private static readonly float DEVIATION_TIME = 0.01f;
 
         //トラック・チャンネル毎のノート情報
-        private List<NoteRangeMapper.NoteGroup> _BSYOSET_NOTE;
+        private List<NoteRangeMapper.NoteGroup> groups;
 
         /// <summary>
         /// Marks a note, by its index in a group, as already used up by an earlier chord.
@@ -53,21 +53,21 @@ namespace Midi
         }
 
         //処理済みのノート
-        private List<ClashKey> CH_L;
+        private List<ClashKey> processed;
 
         //出力
-        private List<NoteRangeMapper.NoteGroup> _SYOSETSU_NOTE;
-        private bool bNOTE_UP;
-        private bool bTIME_SCHEDULE;
-        private bool bCH10;
+        private List<NoteRangeMapper.NoteGroup> result;
+        private bool trimToNext;
+        private bool preferLongest;
+        private bool preferInRange;
 
 
-        public GroupSimplifier(List<NoteRangeMapper.NoteGroup> aBinf,bool aTimeSched,bool aCh10, bool aUpNote)
+        public GroupSimplifier(List<NoteRangeMapper.NoteGroup> aGroups,bool aPreferLongest,bool aPreferInRange, bool aTrimToNext)
         {
-            this._BSYOSET_NOTE = aBinf;
-            this.bNOTE_UP = aUpNote;
-            this.bCH10 = aCh10;
-            this.bTIME_SCHEDULE = aTimeSched;
+            this.groups = aGroups;
+            this.trimToNext = aTrimToNext;
+            this.preferInRange = aPreferInRange;
+            this.preferLongest = aPreferLongest;
 
             Build();
         }
@@ -82,7 +82,7 @@ namespace Midi
         private bool IsProcessed(int Index, int Track, int Channel)
         {
             //same index
-            foreach (ClashKey key in CH_L)
+            foreach (ClashKey key in processed)
             {
                 if ((Index == key.Index) && (Track == key.Track) && (Channel == key.Channel))
                 {
@@ -93,15 +93,15 @@ namespace Midi
         }
 
         /// <summary>
-        /// Scores: +3 if the note is in piano range (when bCH10 is set), +2 for the longest note
-        /// (when bTIME_SCHEDULE is set), and +1 for the highest pitch. Example: the highest note
+        /// Scores: +3 if the note is in piano range (when preferInRange is set), +2 for the longest
+        /// note (when preferLongest is set), and +1 for the highest pitch. Example: the highest note
         /// that is also in range scores 4. The scores build up on the note objects themselves, the
         /// mapper's copies made for this export.
         /// </summary>
         private MidiConverter.NoteEvent SelectNote(List<MidiConverter.NoteEvent> ch)
         {
             //ピアノ音域内のノートを優先 +3
-            if (bCH10)
+            if (preferInRange)
             {
                 for (int j = 0; j < Enumerable.Count(ch); j++)
                 {
@@ -114,7 +114,7 @@ namespace Midi
             }  
 
             //時間差分
-            if (bTIME_SCHEDULE)
+            if (preferLongest)
             {
                 float ftimediff = 0;
                 int MAX_NO = 0;
@@ -157,7 +157,7 @@ namespace Midi
                 if (item.ListIndex != CH_TMP)
                 {
                     ClashKey wk = new ClashKey(item.ListIndex, item.Track, item.Channel);
-                    CH_L.Add(wk);
+                    processed.Add(wk);
                 }
             }
             return ch[0];
@@ -168,20 +168,20 @@ namespace Midi
         private void Build()
         {
             this.Result = new List<NoteRangeMapper.NoteGroup>();
-            // CH_L is reset for each group, because the ClashKey indices are positions inside one
-            // group only.
-            for(int i = 0 ;i < _BSYOSET_NOTE.Count; i++)
+            // processed is reset for each group, because the ClashKey indices are positions inside
+            // one group only.
+            for(int i = 0 ;i < groups.Count; i++)
             {
-                CH_L = new List<ClashKey>();
+                processed = new List<ClashKey>();
 
                 NoteRangeMapper.NoteGroup item = new NoteRangeMapper.NoteGroup();
-                item.Channel = _BSYOSET_NOTE[i].Channel;
-                item.Track = _BSYOSET_NOTE[i].Track;
-                int NOTE_C = _BSYOSET_NOTE[i].Events.Count;
+                item.Channel = groups[i].Channel;
+                item.Track = groups[i].Track;
+                int NOTE_C = groups[i].Events.Count;
 
                 for (int j=0; j < NOTE_C; j++)
                 {
-                    MidiConverter.NoteEvent aDataNote = _BSYOSET_NOTE[i].Events[j];
+                    MidiConverter.NoteEvent aDataNote = groups[i].Events[j];
                     if (false == IsProcessed(j, aDataNote.Track, aDataNote.Channel))
                     {
                         List<MidiConverter.NoteEvent> nf = new List<MidiConverter.NoteEvent>();
@@ -193,9 +193,9 @@ namespace Midi
                             // Only the start time is compared, with no absolute value. This
                             // assumes the events are in ascending start order, since any earlier
                             // event would also pass the test.
-                            if((_BSYOSET_NOTE[i].Events[k].StartSeconds - _BSYOSET_NOTE[i].Events[j].StartSeconds) <= DEVIATION_TIME)
+                            if((groups[i].Events[k].StartSeconds - groups[i].Events[j].StartSeconds) <= DEVIATION_TIME)
                             {
-                                aDataNote = _BSYOSET_NOTE[i].Events[k];
+                                aDataNote = groups[i].Events[k];
                                 aDataNote.ListIndex = k;
                                 nf.Add(aDataNote);
                             }
@@ -209,19 +209,19 @@ namespace Midi
                         }
 
                         //発声時間を次のノートまでに切り詰める
-                        if (bNOTE_UP)
+                        if (trimToNext)
                         {
                             // Only the first unprocessed note after j is looked at. If it starts
                             // later than the end, the note is left as it is.
                             for (int k = j + 1; k < NOTE_C; k++)
                             {
-                                if (false == IsProcessed(k, _BSYOSET_NOTE[i].Events[k].Track, _BSYOSET_NOTE[i].Events[k].Channel))
+                                if (false == IsProcessed(k, groups[i].Events[k].Track, groups[i].Events[k].Channel))
                                 {
-                                    if (_BSYOSET_NOTE[i].Events[k].StartSeconds < aDataNote.EndSeconds)
+                                    if (groups[i].Events[k].StartSeconds < aDataNote.EndSeconds)
                                     {
                                         // This changes the shared note object, so the input groups
                                         // see the shortened end time too.
-                                        aDataNote.EndSeconds = _BSYOSET_NOTE[i].Events[k].StartSeconds;
+                                        aDataNote.EndSeconds = groups[i].Events[k].StartSeconds;
                                         break; //飛ばす
                                     }
                                     else
@@ -244,8 +244,8 @@ namespace Midi
         //トラック・チャンネル毎のノート情報
         public List<NoteRangeMapper.NoteGroup> Result
         {
-            get { return _SYOSETSU_NOTE; }
-            private set { _SYOSETSU_NOTE = value; }
+            get { return result; }
+            private set { result = value; }
         }
     }
 }

@@ -15,7 +15,7 @@ namespace Midi
         private static readonly float DEVIATION_TIME = 0.01f;
 
         //トラック・チャンネル毎のノート情報
-        private List<NoteRangeMapper.NoteGroup> _SYOSET_NOTE;
+        private List<NoteRangeMapper.NoteGroup> groups;
 
         public class WindowKey
         {
@@ -50,21 +50,21 @@ namespace Midi
         }
 
         //処理済みのノート
-        private List<WindowKey> CH_L;
+        private List<WindowKey> processed;
 
         //出力
-        private List<NoteRangeMapper.NoteGroup> _SyosetNoteListCh;
-        private bool NoteUp;
-        private bool TimeSchedule;
-        private bool Ch10;
+        private List<NoteRangeMapper.NoteGroup> result;
+        private bool trimToNext;
+        private bool preferLongest;
+        private bool preferInRange;
 
-        public WindowGrouper(List<NoteRangeMapper.NoteGroup> aBinf, 
-            bool aTimeSched, bool aCh10, bool aUpNote)
+        public WindowGrouper(List<NoteRangeMapper.NoteGroup> aGroups, 
+            bool aPreferLongest, bool aPreferInRange, bool aTrimToNext)
         {
-            this._SYOSET_NOTE = aBinf;
-            this.NoteUp = aUpNote;
-            this.Ch10 = aCh10;
-            this.TimeSchedule= aTimeSched;
+            this.groups = aGroups;
+            this.trimToNext = aTrimToNext;
+            this.preferInRange = aPreferInRange;
+            this.preferLongest= aPreferLongest;
             Build();
         }
 
@@ -78,7 +78,7 @@ namespace Midi
         private bool IsProcessed(int Index, int Track, int Channel)
         {
             //same index
-            foreach (WindowKey key in CH_L)
+            foreach (WindowKey key in processed)
             {
                 if ((Index == key.Index) && (Track == key.Track) && (Channel == key.Channel))
                 {
@@ -89,29 +89,28 @@ namespace Midi
         }
 
         /// <summary>
-        /// Returns the earliest start time after syosetu across all groups. At time 0 or below, a
-        /// note starting exactly at 0 is not counted. If nothing is later, syosetu itself comes
-        /// back.
+        /// Returns the earliest start after the given time across all groups. At time 0 or below, a
+        /// note starting exactly at 0 is not counted. If nothing is later, time itself comes back.
         /// </summary>
-        private float FindNextStart(float syosetu)
+        private float FindNextStart(float time)
         {
             // A large sentinel value, so the first candidate always wins.
             float fdifftmp = 1000000f;
-            float ftmp = syosetu;
+            float ftmp = time;
 
-            foreach (NoteRangeMapper.NoteGroup group in _SYOSET_NOTE)
+            foreach (NoteRangeMapper.NoteGroup group in groups)
             {
 
                 for (int j = group.Events.Count, i = 0; i < j; i++)
                 {
-                    bool bCmp = (group.Events[i].StartSeconds <= syosetu);
-                    if (0 >= syosetu)
+                    bool bCmp = (group.Events[i].StartSeconds <= time);
+                    if (0 >= time)
                     {
-                        bCmp = (group.Events[i].StartSeconds < syosetu);
+                        bCmp = (group.Events[i].StartSeconds < time);
                     }
                     if (false == bCmp)
                     {
-                        float difftmp = group.Events[i].StartSeconds - syosetu;
+                        float difftmp = group.Events[i].StartSeconds - time;
                         if (difftmp < fdifftmp)
                         {
                             fdifftmp = difftmp;
@@ -139,7 +138,7 @@ namespace Midi
             List<MidiConverter.NoteEvent> nf = new List<MidiConverter.NoteEvent>();
 
             //同じタイミングを取得
-            foreach (NoteRangeMapper.NoteGroup group in _SYOSET_NOTE)
+            foreach (NoteRangeMapper.NoteGroup group in groups)
             {
                 for (int j = group.Events.Count, i = 0; i < j; i++)
                 {
@@ -196,7 +195,7 @@ namespace Midi
         private MidiConverter.NoteEvent SelectNote(List<MidiConverter.NoteEvent> ch)
         {
             //ピアノ音域内のノートを優先 +3
-            if (Ch10)
+            if (preferInRange)
             {
                 for (int j = 0; j < Enumerable.Count(ch); j++)
                 {
@@ -209,7 +208,7 @@ namespace Midi
             }  
 
             //時間差分
-            if (TimeSchedule)
+            if (preferLongest)
             {
                 float tmpTimeDiff = 0;
                 int MAX_No = 0;
@@ -251,7 +250,7 @@ namespace Midi
                 if (item.ListIndex != CH_TMP)
                 {
                     WindowKey wk = new WindowKey(item.ListIndex, item.Track, item.Channel);
-                    CH_L.Add(wk);
+                    processed.Add(wk);
                 }
             }
             return ch[0];
@@ -260,23 +259,23 @@ namespace Midi
         /// <summary>
         /// 同時発音を単音に整理する
         /// </summary>
-        /// <param name="imake"></param>
-        private void Simplify(NoteRangeMapper.NoteGroup imake)
+        /// <param name="merged"></param>
+        private void Simplify(NoteRangeMapper.NoteGroup merged)
         {
-            // Result and CH_L are reset here because Simplify makes the whole output.
+            // Result and processed are reset here because Simplify makes the whole output.
             this.Result = new List<NoteRangeMapper.NoteGroup>();
-            CH_L = new List<WindowKey>();
+            processed = new List<WindowKey>();
 
             NoteRangeMapper.NoteGroup item = new NoteRangeMapper.NoteGroup();
             // The merged group is built with the default constructor, so Channel and Track are 0
             // here.
-            item.Channel = imake.Channel;
-            item.Track = imake.Track;
-            int NOTE_C = imake.Events.Count;
+            item.Channel = merged.Channel;
+            item.Track = merged.Track;
+            int NOTE_C = merged.Events.Count;
 
             for (int j = 0; j < NOTE_C; j++)
             {
-                MidiConverter.NoteEvent aDataNote = imake.Events[j];
+                MidiConverter.NoteEvent aDataNote = merged.Events[j];
                 if (false == IsProcessed(j, 
                     aDataNote.Track, aDataNote.Channel))
                 {
@@ -286,10 +285,10 @@ namespace Midi
 
                     for (int k = j + 1; k < NOTE_C; k++)
                     {
-                        if ((imake.Events[k].StartSeconds - 
-                            imake.Events[j].StartSeconds) <= DEVIATION_TIME)
+                        if ((merged.Events[k].StartSeconds - 
+                            merged.Events[j].StartSeconds) <= DEVIATION_TIME)
                         {
-                            aDataNote = imake.Events[k];
+                            aDataNote = merged.Events[k];
                             aDataNote.ListIndex = k;
                             nf.Add(aDataNote);
                         }
@@ -303,18 +302,18 @@ namespace Midi
                     }
 
                     //発声時間を次のノートまでに切り詰める
-                    if (NoteUp)
+                    if (trimToNext)
                     {
                         for (int k = j + 1; k < NOTE_C; k++)
                         {
                             if (false == IsProcessed(k, 
-                                imake.Events[k].Track, 
-                                imake.Events[k].Channel))
+                                merged.Events[k].Track, 
+                                merged.Events[k].Channel))
                             {
-                                if (imake.Events[k].StartSeconds 
+                                if (merged.Events[k].StartSeconds 
                                     < aDataNote.EndSeconds)
                                 {
-                                    aDataNote.EndSeconds = imake.Events[k].StartSeconds;
+                                    aDataNote.EndSeconds = merged.Events[k].StartSeconds;
                                     break; //飛ばす
                                 }
                                 else
@@ -336,8 +335,8 @@ namespace Midi
         //整理後のノート情報
         public List<NoteRangeMapper.NoteGroup> Result
         {
-            get { return _SyosetNoteListCh; }
-            private set { _SyosetNoteListCh = value; }
+            get { return result; }
+            private set { result = value; }
         }
     }
 }

@@ -103,7 +103,7 @@ namespace Midi
             //ピアノ音域内のノートを優先 +3
             if (preferInRange)
             {
-                for (int j = 0; j < Enumerable.Count(ch); j++)
+                for (int j = 0; j < ch.Count; j++)
                 {
                     if(NoteRangeMapper.IsInRange(ch[j].Note))
                     {
@@ -118,7 +118,7 @@ namespace Midi
             {
                 float ftimediff = 0;
                 int MAX_NO = 0;
-                for (int j = 0; j < Enumerable.Count(ch); j++)
+                for (int j = 0; j < ch.Count; j++)
                 {
                     float fw = ch[j].EndSeconds - ch[j].StartSeconds;
                     if (ftimediff < fw)
@@ -136,7 +136,7 @@ namespace Midi
             byte maxA = 0;
             int maxIndx = 0;
             //最も高い音程を優先する
-            for (int j = 0; j < Enumerable.Count(ch); j++)
+            for (int j = 0; j < ch.Count; j++)
             {
                 if (maxA < ch[j].Note)
                 {

@@ -158,38 +158,31 @@ namespace Midi
         /// </summary>
         private void Build()
         {
+            NoteRangeMapper.NoteGroup item = new NoteRangeMapper.NoteGroup();
+            float dBTIME = 0.0f;
+            // Ends when CollectNotesAt returns null or an empty list.
+            while (true)
             {
-                NoteRangeMapper.NoteGroup item = new NoteRangeMapper.NoteGroup();
+
+                //遅延時間をループ
+                List<MidiConverter.NoteEvent> liNote = CollectNotesAt(dBTIME, out dBTIME);
+
+                if ((null == liNote) || (0 == liNote.Count))
                 {
-                    {
-                        float dBTIME = 0.0f;
-                        // Ends when CollectNotesAt returns null or an empty list.
-                        while (true)
-                        {
-
-                            //遅延時間をループ
-                            List<MidiConverter.NoteEvent> liNote = CollectNotesAt(dBTIME, out dBTIME);
-
-                            if ((null == liNote) || (0 == liNote.Count))
-                            {
-                                break;
-                            }
-                            else
-                            {
-                                foreach (MidiConverter.NoteEvent note in liNote)
-                                {
-                                    item.Events.Add(note);
-                                }
-
-                            }
-                        }
-                    }
+                    break;
                 }
+                else
+                {
+                    foreach (MidiConverter.NoteEvent note in liNote)
+                    {
+                        item.Events.Add(note);
+                    }
 
-                // Only one merged group is built, so Result holds a single group.
-                Simplify(item);
+                }
             }
-            return;
+
+            // Only one merged group is built, so Result holds a single group.
+            Simplify(item);
         }
      
         private MidiConverter.NoteEvent SelectNote(List<MidiConverter.NoteEvent> ch)
@@ -197,7 +190,7 @@ namespace Midi
             //ピアノ音域内のノートを優先 +3
             if (preferInRange)
             {
-                for (int j = 0; j < Enumerable.Count(ch); j++)
+                for (int j = 0; j < ch.Count; j++)
                 {
                     if(NoteRangeMapper.IsInRange(ch[j].Note))
                     {
@@ -212,7 +205,7 @@ namespace Midi
             {
                 float tmpTimeDiff = 0;
                 int MAX_No = 0;
-                for (int j = 0; j < Enumerable.Count(ch); j++)
+                for (int j = 0; j < ch.Count; j++)
                 {
                     float fDiffTime = ch[j].EndSeconds - ch[j].StartSeconds;
                     if (tmpTimeDiff < fDiffTime)
@@ -229,7 +222,7 @@ namespace Midi
             byte maxA = 0;
             int maxIndx = 0;
             //最も高い音程を優先する
-            for (int j = 0; j < Enumerable.Count(ch); j++)
+            for (int j = 0; j < ch.Count; j++)
             {
                 if (maxA < ch[j].Note)
                 {

@@ -54,7 +54,7 @@ namespace Midi
             int index = 0;
             while (list[index] >= 0x80)
             {
-                int part = (byte) (list[index] & 0x7f);
+                int part = list[index] & 0x7f;
                 value = (value << 7) | part;
                 index++;
             }
@@ -151,15 +151,15 @@ namespace Midi
                                     midiEvent.Data1 = reader.ReadByte();
                                     remaining--;
                                 }
-                                switch ((midiEvent.Status & 240))
+                                switch (midiEvent.Status & 0xf0)
                                 {
                                     case 0xc0:
                                     case 0xd0:
                                         break;
 
-                                    case 0x80:
-                                    case 0x90:
-                                    case 160:
+                                    case MidiConverter.NoteOffStatus:
+                                    case MidiConverter.NoteOnStatus:
+                                    case 0xa0:
                                     case 0xe0:
                                         midiEvent.Data2 = reader.ReadByte();
                                         remaining--;
@@ -243,9 +243,9 @@ namespace Midi
                             lastStatus = midiEvent.Status;
                             // A note-on with velocity 0 is stored as a note-off on the same
                             // channel.
-                            if (((midiEvent.Status & 0xf0) == 0x90) && (0 == midiEvent.Data2))
+                            if (((midiEvent.Status & 0xf0) == MidiConverter.NoteOnStatus) && (0 == midiEvent.Data2))
                             {
-                                byte noteOff = (byte) (0x80 | (midiEvent.Status & 15));
+                                byte noteOff = (byte) (MidiConverter.NoteOffStatus | (midiEvent.Status & 15));
                                 midiEvent.Status = noteOff;
                             }
                             track.AddEvent(midiEvent);
@@ -305,16 +305,16 @@ namespace Midi
             {
                 int channel = -1;
                 string label = StringTable.GetString201();
-                byte kind = (byte) (midiEvent.Status & 240);
+                byte kind = (byte) (midiEvent.Status & 0xf0);
                 switch (kind)
                 {
-                    case 0x90:
+                    case MidiConverter.NoteOnStatus:
                     case 0xa0:
                         channel = midiEvent.Status & 15;
                         break;
 
                     default:
-                        if (kind == 0x80)
+                        if (kind == MidiConverter.NoteOffStatus)
                         {
                             channel = midiEvent.Status & 15;
                             label = StringTable.GetString202();

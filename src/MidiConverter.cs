@@ -208,11 +208,11 @@ namespace Midi
         /// <summary>
         /// Count of note-ons per track and channel, used for the summary printout.
         /// </summary>
-        private int[,] iSPLITCNT;
+        private int[,] noteCounts;
         /// <summary>
         /// Running absolute tick per track, built by summing the delta times of all its events.
         /// </summary>
-        private ulong[] TUTOTAL;
+        private ulong[] trackTicks;
         private RichTextBox _TextBox;
         //smfデータ
         private MidiFileReader _smfdata;
@@ -348,15 +348,15 @@ namespace Midi
         private void ReadNotes()
         {
             this.Notes = new List<NoteEvent>();
-            TUTOTAL = new ulong[TrackCount];
-            iSPLITCNT = new int[TrackCount, ChannelCount];
+            trackTicks = new ulong[TrackCount];
+            noteCounts = new int[TrackCount, ChannelCount];
             int trackCNT = 0;
             foreach (MidiFileReader.MidiTrack trackData in _smfdata.Tracks)
             {
                 //trackイベント
                 foreach (MidiFileReader.MidiTrack.MidiEvent ev in trackData.Events())
                 {
-                    TUTOTAL[trackCNT] += ev.DeltaTime;
+                    trackTicks[trackCNT] += ev.DeltaTime;
                     //ステータスバイト
                     if (0xF0 > ev.Status)
                     {
@@ -395,13 +395,13 @@ namespace Midi
                                 item.Note = ev.Data1;
                                 item.Track = trackCNT;
                                 item.Velocity = ev.Data2;
-                                item.StartTick = TUTOTAL[trackCNT];
+                                item.StartTick = trackTicks[trackCNT];
                                 Notes.Add(item);
 
                                 //トラック X チャンネル
                                 if ((channel < ChannelCount) && (TrackCount > trackCNT))
                                 {
-                                    iSPLITCNT[trackCNT, channel]++;
+                                    noteCounts[trackCNT, channel]++;
                                 }
                                 else
                                 {
@@ -424,7 +424,7 @@ namespace Midi
                                         && (ev.Data1 == NoteData.Note)
                                         && (trackCNT == NoteData.Track))
                                     {
-                                        NoteData.EndTick = TUTOTAL[trackCNT];
+                                        NoteData.EndTick = trackTicks[trackCNT];
                                         bCHECK = true;
                                         break;
                                     }
@@ -450,7 +450,7 @@ namespace Midi
             {
                 for (int j = 0; j < ChannelCount; j++)
                 {
-                    int iDATA = iSPLITCNT[i, j];
+                    int iDATA = noteCounts[i, j];
                     if (0 != iDATA)
                     {
                         String ss = String.Format(Strings.StringTable.GetString5(),i,j,iDATA);

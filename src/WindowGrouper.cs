@@ -159,13 +159,13 @@ namespace Midi
         private void Build()
         {
             NoteRangeMapper.NoteGroup item = new NoteRangeMapper.NoteGroup();
-            float dBTIME = 0.0f;
+            float startTime = 0.0f;
             // Ends when CollectNotesAt returns null or an empty list.
             while (true)
             {
 
                 //遅延時間をループ
-                List<MidiConverter.NoteEvent> liNote = CollectNotesAt(dBTIME, out dBTIME);
+                List<MidiConverter.NoteEvent> liNote = CollectNotesAt(startTime, out startTime);
 
                 if ((null == liNote) || (0 == liNote.Count))
                 {
